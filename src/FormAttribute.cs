@@ -116,7 +116,7 @@ namespace ADSearcher
             
             // Text is set only when the display name is already an item, so an unmatched name
             // leaves the default selection.
-            if (cmbAttr.Items.Contains(displayName))
+            if (cmbAttr.FindStringExact(displayName) >= 0)
             {
                 cmbAttr.Text = displayName;
             }

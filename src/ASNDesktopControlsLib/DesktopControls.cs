@@ -1,0 +1,7 @@
+namespace ASNDesktopControlsLib
+{
+    public static class DesktopControls
+    {
+        public enum SearcherProperties { Attribute, Property }
+    }
+}
