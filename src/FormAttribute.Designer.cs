@@ -13,7 +13,6 @@ namespace ADSearcher
             cmbAttrs = new ASNFormControls.ASNCmbBox();
             btnOK = new ASNFormControls.ASNButton();
             btnCancel = new ASNFormControls.ASNButton();
-            SuspendLayout();
             lblobj.AutoSize = true;
             lblobj.Location = new Point(12, 15);
             lblobj.Text = "Object Type:";
@@ -39,8 +38,6 @@ namespace ADSearcher
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Select Attribute";
-            ResumeLayout(false);
-            PerformLayout();
         }
     }
 }

@@ -73,7 +73,7 @@ namespace ADSearcher
             cmbAttr.AutoCompleteSource = AutoCompleteSource.ListItems;
             cmbAttr.DropDownStyle = ComboBoxStyle.DropDownList;
         }
-        public string LdapAttribute { get { return cmbAttr.SelectedValue.ToString(); } }
+        public string LdapAttribute { get { return (cmbAttr.SelectedValue ?? cmbAttr.Text).ToString(); } }
         public string AttrDisplayName { get { return cmbAttr.Text; } }
         public void LoadSettings(string ldapName, string displayName)
         {

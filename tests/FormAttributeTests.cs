@@ -66,6 +66,10 @@ namespace ADSearcher.Tests
             Assert.Equal(ComboBoxStyle.DropDown, form.cmbAttr.DropDownStyle);
             form.cmbAttr.SelectedIndex = 2;
             Assert.Equal("givenName First Name", Ok(form));
+            form = Open(QueryType.ExtendedAttribute);
+            form.cmbAttr.SelectedIndex = -1;
+            form.cmbAttr.Text = "uid";
+            Assert.Equal("uid uid", Ok(form));
         }
 
         [Fact]
