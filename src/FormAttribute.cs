@@ -79,7 +79,7 @@ namespace ADSearcher
         {
             // Property mode lists every schema property; otherwise only the attributes supported
             // by the selected class are listed.
-            LDAPObjectCollection prop = SelLdapProp == DesktopControls.SearcherProperties.Property ? ObjPropClsList.GetSchemaProperties() : ObjPropClsList.GetSupportedAttributes(((ObjectType)cmbObj.SelectedValue));
+            LDAPObjectCollection prop = SelLdapProp == DesktopControls.SearcherProperties.Property ? ObjPropClsList.GetSchemaProperties() : ObjPropClsList.GetSupportedAttributes((ObjectType)cmbObj.SelectedValue);
 
             List<ObjectProp> attrList = new List<ObjectProp>();
             if (LaunchedMode.IsMode(Mode.Directory))
